@@ -1,5 +1,3 @@
-using MvcApplication1;
-
 namespace MvcApplication1.Models
 {
     public enum DisplayType
